@@ -1,0 +1,53 @@
+using UnityEngine;
+
+/// <summary>
+/// Homes toward the object tagged "Player" and turns at rotationSpeed.
+/// </summary>
+public class bulletpickup : MonoBehaviour
+{
+    public Transform target;
+    public int moveSpeed;
+    public int rotationSpeed;
+    public Transform explosion;
+
+    public bulletpickup()
+    {
+        moveSpeed = 12;
+        rotationSpeed = 12;
+    }
+    public Transform myTransform;
+    void Awake()
+    {
+        myTransform = transform;
+    }
+    void Start()
+    {
+        // There must be an object tagged "Player" when this starts, or the lookup throws.
+        target = GameObject.FindWithTag("Player").transform;
+    }
+    void Update()
+    {
+        myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
+
+        myTransform.position += myTransform.forward * moveSpeed * Time.deltaTime;
+        {
+            Transform clone = null;
+            // An explosion is spawned on every frame of flight, as a trail.
+            clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
+        }
+    }
+    void OnTriggerEnter(Collider otherObject)
+    {
+        // The tag is compared in lowercase here while Start looks up "Player"; tag comparison is
+        // case-sensitive.
+        if (otherObject.gameObject.tag == "player")
+        {
+            {
+                Transform clone = null;
+                clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
+            }
+            // The pickup is removed only after spawning its explosion at the contact point.
+            GameObject.Destroy(gameObject);
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+
+using UnityEngine;
+
+/// <summary>
+/// Falls downward at metSpeed units per second and adds score on contact.
+/// </summary>
+public class fairySript : MonoBehaviour
+{
+    public int metSpeed;
+    public Type explosion;
+
+    public fairySript()
+    {
+        metSpeed = 10;
+        explosion = typeof(Transform);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        {
+            float move = metSpeed * Time.deltaTime;
+            transform.Translate(Vector3.down * move);
+        }
+
+        if (transform.position.y <= -30)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Each entering butterfly or cursor adds one to the shared pupScript.totScore; four of these
+    /// trigger a power step there.
+    /// </summary>
+    void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "butterfly")
+            pupScript.totScore++;
+        if (otherObject.gameObject.tag == "cursor")
+            pupScript.totScore++;
+
+    }
+
+    /// <summary>
+    /// After contact the object moves back to y = 10 at a random whole x from -20 to 19, because
+    /// the int Range excludes its max.
+    /// </summary>
+    void OnTriggerExit(Collider otherObject)
+    {
+        if (otherObject.gameObject.tag == "butterfly")
+        {
+            {
+
+                {
+                    {
+                        Vector3 pos = transform.position;
+                        pos.y = 10;
+                        transform.position = pos;
+
+                    }
+                    {
+                        int a = UnityEngine.Random.Range(-20, 20);
+                        Vector3 pos = transform.position;
+                        pos.x = a;
+                        transform.position = pos;
+                    }
+                }
+            }
+        }
+        if (otherObject.gameObject.tag == "cursor")
+        {
+            {
+
+                {
+                    {
+                        Vector3 pos = transform.position;
+                        pos.y = 10;
+                        transform.position = pos;
+
+                    }
+                    {
+                        int a = UnityEngine.Random.Range(-20, 20);
+                        Vector3 pos = transform.position;
+                        pos.x = a;
+                        transform.position = pos;
+                    }
+                }
+            }
+        }
+    }
+}

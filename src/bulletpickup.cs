@@ -38,9 +38,7 @@ public class bulletpickup : MonoBehaviour
     }
     void OnTriggerEnter(Collider otherObject)
     {
-        // The tag is compared in lowercase here while Start looks up "Player"; tag comparison is
-        // case-sensitive.
-        if (otherObject.gameObject.tag == "player")
+        if (otherObject.gameObject.tag == "Player")
         {
             {
                 Transform clone = null;

@@ -24,8 +24,13 @@ public class fairySript : MonoBehaviour
             transform.Translate(Vector3.down * move);
         }
 
+        // A fairy that nothing touched comes back at y 10, as after a contact.
         if (transform.position.y <= -30)
         {
+            Vector3 pos = transform.position;
+            pos.y = 10;
+            pos.x = UnityEngine.Random.Range(-20, 20);
+            transform.position = pos;
         }
     }
 

@@ -10,11 +10,7 @@ public class frontscript : MonoBehaviour
 
 	public int frontSpeed;
 
-	/// <summary>
-	/// Unity only calls Update by that exact name, so this method is never invoked by the engine as
-	/// written.
-	/// </summary>
-	void OnUpdate () {
+	void Update () {
 
 	// Horizontal and Vertical axes return -1 to 1, so frontSpeed is the top speed in units per
 	// second.

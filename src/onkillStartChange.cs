@@ -6,8 +6,8 @@ public class onkillStartChange : MonoBehaviour
 {
 	public void Start()
 	{
-		// Only a camera component with a method named fadeOutkill receives this message.
-		Camera.main.SendMessage("fadeOutkill");
+		// Starts the camera's fade-out as soon as this object starts.
+		Camera.main.SendMessage("fadeOut");
 	}
 
 	public void Awake()

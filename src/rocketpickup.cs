@@ -34,7 +34,7 @@ public class rocketpickup : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter(Collider otherObject) {
-		if (otherObject.gameObject.tag == "player") {
+		if (otherObject.gameObject.tag == "Player") {
 			Transform clone;
 			clone = Instantiate(explosion, transform.position, transform.rotation) as Transform;
 			Destroy (gameObject);

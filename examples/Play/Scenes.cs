@@ -206,7 +206,7 @@ public static class Scenes
 		sparks.AddComponent<power>();
 	}
 
-	/// <summary>A click fades out to level 5; a texture fades in; two posts leave copies; a craft steers to "shipD".</summary>
+	/// <summary>A click, or a broken joint, fades out to level 5; a texture fades in; two posts leave copies; a craft steers to "shipD".</summary>
 	static void Intermission6()
 	{
 		Transform explosion = Effect("explosion"), wexplosion = Effect("wexplosion"), life = Effect("life");
@@ -222,6 +222,7 @@ public static class Scenes
 		seven.life = life;
 		Make("shipD", "shipD", 0, 0, 50, 1);
 		Make("craft", "Untagged", 0, 20, 0, 1).AddComponent<bScript1>();
+		Make("joint", "Untagged", 0, 0, 0, 1).AddComponent<breakforced>().explosion = explosion;
 	}
 
 	/// <summary>A crosser hits a building, which fades out to level 5.</summary>
@@ -239,11 +240,10 @@ public static class Scenes
 		Make("starter", "Untagged", 0, 0, 0, 1).AddComponent<onStartChange>();
 	}
 
-	/// <summary>Fades out at start, to level 1; a joint that explodes and fades when it breaks.</summary>
+	/// <summary>Fades out at start, to level 1.</summary>
 	static void Intermission9()
 	{
 		Eye(-60).AddComponent<camScript5>().fadeOutTexture = Blank();
 		Make("starter", "Untagged", 0, 0, 0, 1).AddComponent<onkillStartChange>();
-		Make("joint", "Untagged", 0, 0, 0, 1).AddComponent<breakforced>().explosion = Effect("explosion");
 	}
 }

@@ -66,6 +66,7 @@ namespace UnityEngine
 		{
 			Mouse(x, Screen.height - y);
 			Button(true);
+			Input.buttonBefore = false;
 			Frame();
 			Button(false);
 		}

@@ -108,7 +108,6 @@ public static class Scenes
 		boss.transform.localScale = new Vector3(12, 4, 2);
 		bossscript pulse = boss.AddComponent<bossscript>();
 		pulse.explosion = explosion;
-		pulse.rocket = player.rocket;
 		pulse.mettopleft = Rock("mettopleft", explosion, new Vector3(-5, 5, 0));
 		pulse.mettopright = Rock("mettopright", explosion, new Vector3(5, 5, 0));
 		pulse.metbotleft = Rock("metbotleft", explosion, new Vector3(0, 0, 0));
@@ -121,7 +120,7 @@ public static class Scenes
 		UnityEngine.Object.Instantiate(pulse.metbotright, new Vector3(40, -30, 0), Quaternion.identity);
 
 		Solid("followenemy", "enemy", 30, 40, 0, 3).AddComponent<followenemy>().explosion = explosion;
-		Solid("ghostman", "enemy", -30, 40, 0, 2).AddComponent<ghostman>().explosion = explosion;
+		Solid("ghostman", "enemy", -30, 40, 0, 2).AddComponent<ghostman>();
 		Solid("enemy", "enemy", 10, 60, 0, 2).AddComponent<enemyscript>();
 
 		GameObject backdrop = Make("sky", "Untagged", 0, 0, 30, 100);
@@ -163,10 +162,7 @@ public static class Scenes
 		plane.bullet = Body(bullet, 0.5f, new Vector3(0, 0, 0));
 		plane.explosion = explosion;
 		plane.hitexplosion = hit;
-		cScript cursor = Solid("cursor", "cursor", 0, 0, 1, 2).AddComponent<cScript>();
-		cursor.explosion = explosion;
-		cursor.bexplosion = explosion;
-		cursor.hitexplosion = hit;
+		Solid("cursor", "cursor", 0, 0, 1, 2).AddComponent<cScript>();
 
 		GameObject duck = Solid("duck", "b2fly", 0, 15, 1, 8);
 		duck.AddComponent<Animation>();
@@ -191,15 +187,11 @@ public static class Scenes
 	/// <summary>A click fades out to a random level from 1 to 4; movers cross the screen.</summary>
 	static void Intermission5()
 	{
-		Transform explosion = Effect("explosion"), wexplosion = Effect("wexplosion");
+		Transform explosion = Effect("explosion");
 		Eye(-60).AddComponent<camScript1>().fadeOutTexture = Blank();
 		Make("clicker", "Untagged", 0, 0, 0, 1).AddComponent<onClickChange>();
-		oneScript one = Solid("one", "Untagged", -40, 0, 0, 2).AddComponent<oneScript>();
-		one.explosion = explosion;
-		one.wexplosion = wexplosion;
-		twoScript two = Solid("two", "Untagged", -40, 20, 0, 2).AddComponent<twoScript>();
-		two.explosion = explosion;
-		two.wexplosion = wexplosion;
+		Solid("one", "Untagged", -40, 0, 0, 2).AddComponent<oneScript>().explosion = explosion;
+		Solid("two", "Untagged", -40, 20, 0, 2).AddComponent<twoScript>().explosion = explosion;
 		Solid("startfly", "butterfly", 0, 1, 4, 2).AddComponent<startfly>();
 		GameObject sparks = Make("power", "Untagged", 0, -10, 0, 1);
 		sparks.AddComponent<ParticleSystem>();

@@ -89,11 +89,7 @@ namespace UnityEngine
 
 		public Transform transform => gameObject.transform;
 
-		public string tag
-		{
-			get => gameObject.tag;
-			set => gameObject.tag = value;
-		}
+		public string tag => gameObject.tag;
 
 		public Animation animation => gameObject.GetComponent<Animation>();
 		public Renderer renderer => gameObject.GetComponent<Renderer>();

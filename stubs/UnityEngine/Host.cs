@@ -131,15 +131,13 @@ namespace UnityEngine
 			Print("Loaded level " + index);
 			scenes[index]();
 			foreach (GameObject o in objects.ToArray())
-				foreach (Component c in o.components.ToArray())
-					Send(c, "OnLevelWasLoaded", index);
+				Send(o, "OnLevelWasLoaded", index);
 		}
 
 		static void SendAll(List<GameObject> live, string message)
 		{
 			foreach (GameObject o in live)
-				foreach (Component c in o.components.ToArray())
-					Send(c, message, null);
+				Send(o, message, null);
 		}
 
 		/// <summary>OnTriggerEnter / OnTriggerExit when two boxes start / stop overlapping.</summary>
@@ -162,11 +160,18 @@ namespace UnityEngine
 						: (touching.Remove((a, b)) ? "OnTriggerExit" : null);
 					if (message == null)
 						continue;
-					foreach (Component c in a.gameObject.components.ToArray())
-						Send(c, message, b);
-					foreach (Component c in b.gameObject.components.ToArray())
-						Send(c, message, a);
+					Send(a.gameObject, message, b);
+					Send(b.gameObject, message, a);
 				}
+		}
+
+		/// <summary>Sends the message to every script of the object; false when none of them has the method.</summary>
+		internal static bool Send(GameObject o, string name, object value)
+		{
+			bool received = false;
+			foreach (Component c in o.components.ToArray())
+				received |= Send(c, name, value);
+			return received;
 		}
 
 		/// <summary>Calls a script's method by name, public or not, with or without its one argument.</summary>
@@ -203,8 +208,7 @@ namespace UnityEngine
 			}
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (Component c in copy.components.ToArray())
-				Send(c, "Awake", null);
+			Send(copy, "Awake", null);
 			return original is GameObject ? copy : copy.GetComponent(original.GetType());
 		}
 

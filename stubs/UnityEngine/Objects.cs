@@ -73,10 +73,7 @@ namespace UnityEngine
 		/// <summary>Calls the method on every script of this object; prints Unity's error when none has it.</summary>
 		public void SendMessage(string methodName, object value)
 		{
-			bool received = false;
-			foreach (Component component in components.ToArray())
-				received |= Host.Send(component, methodName, value);
-			if (!received)
+			if (!Host.Send(this, methodName, value))
 				Host.Print("SendMessage " + methodName + " has no receiver!");
 		}
 	}

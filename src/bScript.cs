@@ -37,6 +37,7 @@ public class bScript : MonoBehaviour
 		Screen.showCursor = true;
 		moveSpeed = 6f;
 		rotationSpeed = 3f;
+		bLife = 1;
 	}
 
 	public void Update()

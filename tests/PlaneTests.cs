@@ -8,7 +8,6 @@ public class PlaneTests
 	/// <summary>The play scene after its first frame, whose Start calls reset the other shared counters.</summary>
 	static void Play()
 	{
-		bScript.bLife = 1;
 		Host.Start(Scenes.Plane, 1);
 		Host.Frame();
 	}
@@ -194,10 +193,16 @@ public class PlaneTests
 		Assert.Equal(101, cScript.speed);
 		Assert.Equal(0.15f, Find<Transform>("levelbar").localScale.x, 4);
 		Assert.Equal(0, pupScript.totScore);
-		Host.Frames(97);
+		Host.Frames(90);
+		Find<Transform>("plane").position = new Vector3(30, -25, 1);
+		Host.Frames(7);
 		Assert.Equal(1, Host.level);
 		Host.Frames(3);
 		Assert.Equal(2, Host.level);
+		Host.Click(320, 240);
+		Host.Click(320, 240);
+		Host.Frame();
+		Assert.Equal(1, bScript.bLife);
 	}
 
 	[Fact]

@@ -55,10 +55,9 @@ public class b2Script : MonoBehaviour
 		if (bigDuckLife == 0)
 		{
 			metSpeed += 10;
-			Transform transform = null;
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			pupScript.theScore++;
 			bigDuckLife += 100;
 		}
@@ -74,22 +73,19 @@ public class b2Script : MonoBehaviour
 			AudioSource.PlayClipAtPoint(hitbangSound, new Vector3(5f, 1f, 2f));
 			AudioSource.PlayClipAtPoint(hitSound, new Vector3(5f, 1f, 2f));
 			cScript.cLife--;
-			Transform transform = null;
-			transform = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
-			transform = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
-			transform = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
-			Transform transform2 = null;
-			transform2 = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform2 = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform2 = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 		}
 		// Each bullet destroys itself on contact and takes one point of the duck's life.
 		if (otherObject.gameObject.tag == "bullet")
 		{
 			animation.CrossFade("block");
-			Transform transform3 = null;
-			Transform transform2 = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform3 = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
 			Destroy(otherObject.gameObject);
 			bigDuckLife--;
 		}

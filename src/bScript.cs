@@ -46,13 +46,12 @@ public class bScript : MonoBehaviour
 		// fade-out repeat each frame.
 		if (bLife < 1)
 		{
-			Transform transform = null;
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			pupScript.loseTime += 3;
 			Camera.main.SendMessage("fadeOut");
-			this.transform.Translate(Vector3.down * (20 * Time.deltaTime));
+			transform.Translate(Vector3.down * (20 * Time.deltaTime));
 		}
 		// Space slows the craft by 2 a frame, while the step below adds 1 back toward 15, so
 		// holding space brakes at a net 1 per frame.
@@ -81,9 +80,9 @@ public class bScript : MonoBehaviour
 		// frame rate.
 		if (slowfire > 10)
 		{
-			Rigidbody shot = Instantiate(bullet, this.transform.position, Quaternion.identity) as Rigidbody;
+			Rigidbody shot = Instantiate(bullet, transform.position, Quaternion.identity) as Rigidbody;
 			// The bullet is spawned at the craft's centre and pushed along its facing direction.
-			shot.rigidbody.AddForce(this.transform.forward * 1000f);
+			shot.rigidbody.AddForce(transform.forward * 1000f);
 			slowfire = 0;
 		}
 		if (Input.GetKey("escape"))
@@ -106,22 +105,18 @@ public class bScript : MonoBehaviour
 		// explosion type.
 		if (otherObject.gameObject.tag == "b2fly")
 		{
-			Transform transform = null;
-			Transform transform2 = null;
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform2 = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform2 = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
 			bLife--;
 		}
 		if (otherObject.gameObject.tag == "building")
 		{
-			Transform transform3 = null;
-			Transform transform4 = null;
-			transform3 = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform4 = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
-			transform3 = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
-			transform4 = (Instantiate(hitexplosion, this.transform.position, this.transform.rotation) as Transform);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(hitexplosion, transform.position, transform.rotation);
 			bLife--;
 		}
 	}

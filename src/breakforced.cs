@@ -20,10 +20,9 @@ public class breakforced : MonoBehaviour
 	/// </summary>
 	public void OnJointBreak(float breakForce)
 	{
-		Transform transform = null;
-		transform = Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform;
-		transform = Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform;
-		transform = Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform;
+		Instantiate(explosion, transform.position, transform.rotation);
+		Instantiate(explosion, transform.position, transform.rotation);
+		Instantiate(explosion, transform.position, transform.rotation);
 		Camera.main.SendMessage("fadeOut");
 		Debug.Log("A joint has just been broken!, force: " + breakForce);
 	}

@@ -45,8 +45,7 @@ public class bulletscript : MonoBehaviour
 		// On hitting the enemy the bullet explodes and is removed.
 		if (otherObject.gameObject.tag == "b2fly")
 		{
-			Transform transform = null;
-			transform = (Instantiate(explosion, this.transform.position, this.transform.rotation) as Transform);
+			Instantiate(explosion, transform.position, transform.rotation);
 			Destroy(gameObject);
 		}
 	}

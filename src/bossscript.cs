@@ -45,10 +45,7 @@ public class bossscript : MonoBehaviour
             winsky.wintime++;
             float move = enemySpeed * Time.deltaTime;
             transform.Translate(Vector3.up * move);
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
-            }
+            Instantiate(explosion, transform.position, transform.rotation);
         }
         // Lives below zero are set back to 0 here, so the next frame runs the defeat branch above.
         if (bossLives < 0)
@@ -64,64 +61,27 @@ public class bossscript : MonoBehaviour
         // A bullet costs 1 life and spawns six debris bodies at the boss centre.
         if (otherObject.gameObject.tag == "bullet")
         {
-            bossLives = bossLives - 1; {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(mettopleft, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metbotright, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(mettopright, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metbotleft, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metleft, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metright, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
+            bossLives = bossLives - 1;
+            Instantiate(mettopleft, transform.position, transform.rotation);
+            Instantiate(metbotright, transform.position, transform.rotation);
+            Instantiate(mettopright, transform.position, transform.rotation);
+            Instantiate(metbotleft, transform.position, transform.rotation);
+            Instantiate(metleft, transform.position, transform.rotation);
+            Instantiate(metright, transform.position, transform.rotation);
         }
         if (otherObject.gameObject.tag == "rocket")
         {
             // A rocket costs 20 lives, so 10 rockets clear 200, and lives can drop below zero.
-            bossLives = bossLives - 20; {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(mettopleft, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                // This satellite piece spawns at a random far position with z from 480 to 579, not
-                // at the boss.
-                clone = (Rigidbody)GameObject.Instantiate(metsat, new Vector3(UnityEngine.Random.Range(-40, 40), UnityEngine.Random.Range(-35, 45), UnityEngine.Random.Range(480, 580)), Quaternion.identity);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metbotright, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(mettopright, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metbotleft, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metleft, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
-            {
-                Rigidbody clone = null;
-                clone = (Rigidbody)GameObject.Instantiate(metright, new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
-            }
+            bossLives = bossLives - 20;
+            Instantiate(mettopleft, transform.position, transform.rotation);
+            // This satellite piece spawns at a random far position with z from 480 to 579, not
+            // at the boss.
+            Instantiate(metsat, new Vector3(UnityEngine.Random.Range(-40, 40), UnityEngine.Random.Range(-35, 45), UnityEngine.Random.Range(480, 580)), Quaternion.identity);
+            Instantiate(metbotright, transform.position, transform.rotation);
+            Instantiate(mettopright, transform.position, transform.rotation);
+            Instantiate(metbotleft, transform.position, transform.rotation);
+            Instantiate(metleft, transform.position, transform.rotation);
+            Instantiate(metright, transform.position, transform.rotation);
         }
     }
 }

@@ -30,20 +30,14 @@ public class bulletpickup : MonoBehaviour
         myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
 
         myTransform.position += myTransform.forward * moveSpeed * Time.deltaTime;
-        {
-            Transform clone = null;
-            // An explosion is spawned on every frame of flight, as a trail.
-            clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
-        }
+        // An explosion is spawned on every frame of flight, as a trail.
+        Instantiate(explosion, transform.position, transform.rotation);
     }
     void OnTriggerEnter(Collider otherObject)
     {
         if (otherObject.gameObject.tag == "Player")
         {
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
-            }
+            Instantiate(explosion, transform.position, transform.rotation);
             // The pickup is removed only after spawning its explosion at the contact point.
             GameObject.Destroy(gameObject);
         }

@@ -40,11 +40,7 @@ public class oneScript : MonoBehaviour
     {
         if (otherObject.gameObject.tag == "butterfly")
         {
-
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
-            }
+            Instantiate(explosion, transform.position, transform.rotation);
         }
     }
 }

@@ -16,8 +16,7 @@ public class pScript : MonoBehaviour
     /// </summary>
     void LateUpdate()
     {
-        Transform clone = null;
-        clone = (Transform)GameObject.Instantiate(life, (transform.position), transform.rotation);
+        Instantiate(life, transform.position, transform.rotation);
     }
     public Transform wexplosion;
     /// <summary>
@@ -27,19 +26,11 @@ public class pScript : MonoBehaviour
     {
         if (otherObject.gameObject.tag == "butterfly")
         {
-
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
-            }
+            Instantiate(explosion, transform.position, transform.rotation);
         }
         if (otherObject.gameObject.tag == "cursor")
         {
-
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(wexplosion, (transform.position), transform.rotation);
-            }
+            Instantiate(wexplosion, transform.position, transform.rotation);
         }
     }
 }

@@ -46,22 +46,10 @@ public class pupScript : MonoBehaviour
         if (winTimerer >= 2)
         {
             winTimerer--;
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
             theScore = 0;
         }
         // When the countdown reaches 1, the win level (2) loads.
@@ -90,22 +78,10 @@ public class pupScript : MonoBehaviour
         {
             levelPoints = playerPoints;
             int a = 0;
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
-            }
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
+            Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
         }
 
         // A loseTime of 200 or more sets the boss life to 1 and starts a countdown from 2, so

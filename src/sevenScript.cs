@@ -16,26 +16,17 @@ public class sevenScript : MonoBehaviour
     }
     void LateUpdate()
     {
-        Transform clone = null;
-        clone = (Transform)GameObject.Instantiate(life, (transform.position), transform.rotation);
+        Instantiate(life, transform.position, transform.rotation);
     }
     void OnTriggerEnter(Collider otherObject)
     {
         if (otherObject.gameObject.tag == "butterfly")
         {
-
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
-            }
+            Instantiate(explosion, transform.position, transform.rotation);
         }
         if (otherObject.gameObject.tag == "cursor")
         {
-
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(wexplosion, (transform.position), transform.rotation);
-            }
+            Instantiate(wexplosion, transform.position, transform.rotation);
         }
     }
 }

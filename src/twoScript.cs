@@ -39,11 +39,7 @@ public class twoScript : MonoBehaviour
     {
         if (otherObject.gameObject.tag == "butterfly")
         {
-
-            {
-                Transform clone = null;
-                clone = (Transform)GameObject.Instantiate(explosion, (transform.position), transform.rotation);
-            }
+            Instantiate(explosion, transform.position, transform.rotation);
         }
     }
 }

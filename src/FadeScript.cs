@@ -13,10 +13,6 @@ public class FadeScript : MonoBehaviour
 		StartTime = Time.time;
 	}
 
-	public FadeScript()
-	{
-	}
-
 	public void Update()
 	{
 		// Removes this object ten seconds after the last scene load; before that it keeps drawing

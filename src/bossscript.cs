@@ -17,9 +17,8 @@ public class bossscript : MonoBehaviour
     public Rigidbody metright;
     public Rigidbody metsat;
 
-    public int enemySpeed;
+    public int enemySpeed = 10;
     public Rigidbody rocket;
-    public bossscript() => enemySpeed = 10;
     public static int bossLives = 200;
     void Update()
     {

@@ -6,15 +6,10 @@ using UnityEngine;
 public class bulletpickup : MonoBehaviour
 {
     public Transform target;
-    public int moveSpeed;
-    public int rotationSpeed;
+    public int moveSpeed = 12;
+    public int rotationSpeed = 12;
     public Transform explosion;
 
-    public bulletpickup()
-    {
-        moveSpeed = 12;
-        rotationSpeed = 12;
-    }
     public Transform myTransform;
     void Awake()
     {

@@ -7,14 +7,8 @@ using UnityEngine;
 /// </summary>
 public class fairySript : MonoBehaviour
 {
-    public int metSpeed;
-    public Type explosion;
-
-    public fairySript()
-    {
-        metSpeed = 10;
-        explosion = typeof(Transform);
-    }
+    public int metSpeed = 10;
+    public Type explosion = typeof(Transform);
 
     // Update is called once per frame
     void Update()

@@ -9,9 +9,8 @@ using UnityEngine;
 public class oneScript : MonoBehaviour
 {
     public Transform explosion;
-    public int metSpeed;
+    public int metSpeed = 100;
     public Transform wexplosion;
-    public oneScript() => metSpeed = 100;
     void Update()
     {
         float move = metSpeed * Time.deltaTime;

@@ -7,8 +7,7 @@ using UnityEngine;
 /// </summary>
 public class startfly : MonoBehaviour
 {
-    public int metSpeed;
-    public startfly() => metSpeed = 1;
+    public int metSpeed = 1;
     void Update()
     {
         {

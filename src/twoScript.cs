@@ -9,8 +9,7 @@ public class twoScript : MonoBehaviour
 {
     public Transform explosion;
     public Transform wexplosion;
-    public int metSpeed;
-    public twoScript() => metSpeed = 7;
+    public int metSpeed = 7;
     void Update()
     {
         float move = metSpeed * Time.deltaTime;

@@ -17,7 +17,7 @@ public class FadeScript : MonoBehaviour
 	{
 		// Removes this object ten seconds after the last scene load; before that it keeps drawing
 		// every frame.
-		if (!(Time.time - StartTime < 10f))
+		if (Time.time - StartTime >= 10f)
 		{
 			Destroy(gameObject);
 		}

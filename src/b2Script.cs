@@ -44,7 +44,7 @@ public class b2Script : MonoBehaviour
 			float distance = Vector3.Distance(other.position, transform.position);
 			print("Distance to other: " + distance);
 			// Within 25 units of other, the hit animation and sound repeat on every frame.
-			if (!(distance > 25))
+			if (distance <= 25)
 			{
 				animation.CrossFade("hit");
 				AudioSource.PlayClipAtPoint(hitSound, new Vector3(0f, 0f, 0f));

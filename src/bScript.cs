@@ -59,16 +59,16 @@ public class bScript : MonoBehaviour
 		{
 			moveSpeed -= 2f;
 		}
-		if (!(moveSpeed >= 15f))
+		if (moveSpeed < 15f)
 		{
 			moveSpeed += 1f;
 		}
 		// Clamped after the recovery step so speed never drops below 6, even while braking.
-		if (!(moveSpeed > 6f))
+		if (moveSpeed <= 6f)
 		{
 			moveSpeed = 6f;
 		}
-		if (!(rotationSpeed >= 3f))
+		if (rotationSpeed < 3f)
 		{
 			rotationSpeed = 3f;
 		}

@@ -39,8 +39,6 @@ public class cScript : MonoBehaviour
 
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 
-        float distance = 0;
-
         // Any axis past its limit jumps back inside: z outside -3..3 goes to 1, x or y past ±80
         // goes to ±30.
         if (transform.position.z < -3)

@@ -22,14 +22,13 @@ public class camScript1 : MonoBehaviour
 	{
 		// Starting just under 1 shows a nearly opaque screen that fades in, and avoids the alpha
 		// == 1 check firing on the first frame.
-		alpha = 0.989999994f;
+		alpha = 0.99f;
 		fadeIn();
 		fadeSpeed = 0.3f;
 		// Range with int bounds excludes the maximum, so switchy is 1 to 4 and one of the four
 		// branches below always runs.
 		switchy = UnityEngine.Random.Range(1, 5);
 		Debug.Log(switchy);
-		timer = 0.01f;
 		timer = 0f;
 	}
 

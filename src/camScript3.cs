@@ -20,7 +20,7 @@ public class camScript3 : MonoBehaviour
 	{
 		// Begins almost opaque so the scene fades in; the load below waits until a later fadeOut
 		// reaches full opacity.
-		alpha = 0.989999994f;
+		alpha = 0.99f;
 		fadeIn();
 		timer = 0f;
 	}

@@ -15,7 +15,6 @@ public class power : MonoBehaviour
     void Update()
     {
         maxEnergy = pupScript.multiplier;
-        float energy = pupScript.multiplier;
         // P starts the particles and space stops them; space is checked second, so it wins when
         // both keys are held.
         if (Input.GetKey("p"))

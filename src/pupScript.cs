@@ -77,7 +77,6 @@ public class pupScript : MonoBehaviour
         if (winTime >= 95)
         {
             levelPoints = playerPoints;
-            int a = 0;
             Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
             Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
             Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
@@ -99,13 +98,13 @@ public class pupScript : MonoBehaviour
             loseTime = 0;
         }
     }
-    public UnityEngine.GUISkin customSkin;
+    public GUISkin customSkin;
 
     void OnGUI()
     {
         GUI.skin = customSkin;
         // Shows bigDuckLife as a number by joining it to an empty string.
-        GUI.Label(new Rect(100, 100, 400, 400), string.Empty + (b2Script.bigDuckLife));
+        GUI.Label(new Rect(100, 100, 400, 400), "" + b2Script.bigDuckLife);
     }
     public int mmulti = 100;
 }

@@ -59,8 +59,8 @@ public class pupScript : MonoBehaviour
             winTimerer = 0;
         }
 
-        // Every 4 pickups add 1 to player speed, bump boss moveSpeed, extend winTime by 100 and
-        // add a score point.
+        // Every 4 pickups speed up the cursor and the plane, extend winTime by 100 and add a
+        // score point.
         if (totScore >= 4)
         {
             cScript.speed = cScript.speed + 1;
@@ -83,7 +83,7 @@ public class pupScript : MonoBehaviour
             Instantiate(hitexplosion, new Vector3(UnityEngine.Random.Range(-20, 20), UnityEngine.Random.Range(-20, 20), 0), transform.rotation);
         }
 
-        // A loseTime of 200 or more sets the boss life to 1 and starts a countdown from 2, so
+        // A loseTime of 200 or more sets the plane's life to 1 and starts a countdown from 2, so
         // level 3 loads about one frame later.
         if (loseTime >= 200)
         {

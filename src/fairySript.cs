@@ -13,10 +13,8 @@ public class fairySript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        {
-            float move = metSpeed * Time.deltaTime;
-            transform.Translate(Vector3.down * move);
-        }
+        float move = metSpeed * Time.deltaTime;
+        transform.Translate(Vector3.down * move);
 
         // A fairy that nothing touched comes back at y 10, as after a contact.
         if (transform.position.y <= -30)
@@ -49,43 +47,21 @@ public class fairySript : MonoBehaviour
     {
         if (otherObject.gameObject.tag == "butterfly")
         {
-            {
-
-                {
-                    {
-                        Vector3 pos = transform.position;
-                        pos.y = 10;
-                        transform.position = pos;
-
-                    }
-                    {
-                        int a = UnityEngine.Random.Range(-20, 20);
-                        Vector3 pos = transform.position;
-                        pos.x = a;
-                        transform.position = pos;
-                    }
-                }
-            }
+            Vector3 pos = transform.position;
+            pos.y = 10;
+            transform.position = pos;
+            pos = transform.position;
+            pos.x = UnityEngine.Random.Range(-20, 20);
+            transform.position = pos;
         }
         if (otherObject.gameObject.tag == "cursor")
         {
-            {
-
-                {
-                    {
-                        Vector3 pos = transform.position;
-                        pos.y = 10;
-                        transform.position = pos;
-
-                    }
-                    {
-                        int a = UnityEngine.Random.Range(-20, 20);
-                        Vector3 pos = transform.position;
-                        pos.x = a;
-                        transform.position = pos;
-                    }
-                }
-            }
+            Vector3 pos = transform.position;
+            pos.y = 10;
+            transform.position = pos;
+            pos = transform.position;
+            pos.x = UnityEngine.Random.Range(-20, 20);
+            transform.position = pos;
         }
     }
 }

@@ -10,29 +10,17 @@ public class startfly : MonoBehaviour
     public int metSpeed = 1;
     void Update()
     {
-        {
-            float move = metSpeed * Time.deltaTime;
-            transform.Translate(Vector3.back * move);
-        }
+        float move = metSpeed * Time.deltaTime;
+        transform.Translate(Vector3.back * move);
         if (transform.position.z <= -4)
         {
-            {
-
-                {
-                    {
-                        Vector3 pos = transform.position;
-                        pos.z = 4;
-                        transform.position = pos;
-                    }
-                }
-                {
-                    // The int Range(2, 0) has its bounds reversed, so the y it returns is 1 or 2.
-                    int a = UnityEngine.Random.Range(2, 0);
-                    Vector3 pos = transform.position;
-                    pos.y = a;
-                    transform.position = pos;
-                }
-            }
+            Vector3 pos = transform.position;
+            pos.z = 4;
+            transform.position = pos;
+            pos = transform.position;
+            // The int Range(2, 0) has its bounds reversed, so the y it returns is 1 or 2.
+            pos.y = UnityEngine.Random.Range(2, 0);
+            transform.position = pos;
         }
     }
 }

@@ -24,9 +24,9 @@ public class oneScript : MonoBehaviour
                     transform.position = pos;
                 }
                 {
-                    int a = UnityEngine.Random.Range(-16, 16);
+                    int y = UnityEngine.Random.Range(-16, 16);
                     Vector3 pos = transform.position;
-                    pos.y = a;
+                    pos.y = y;
                     transform.position = pos;
                 }
             }

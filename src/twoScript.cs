@@ -3,7 +3,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Moves diagonally right and down; after x = 40 it wraps to x = -40 at a random y from 9 to 90.
+/// Moves diagonally right and down; after x = 40 it wraps to x = -40 at a random y from 9 to 89.
 /// </summary>
 public class twoScript : MonoBehaviour
 {
@@ -24,9 +24,9 @@ public class twoScript : MonoBehaviour
                     transform.position = pos;
                 }
                 // Both bounds are ints, so this picks a whole number from 9 to 89.
-                float a = UnityEngine.Random.Range(9, 90);
+                float y = UnityEngine.Random.Range(9, 90);
                 Vector3 newPos = transform.position;
-                newPos.y = a;
+                newPos.y = y;
                 transform.position = newPos;
             }
         }
